@@ -1369,6 +1369,12 @@ namespace GarnoTia.IElement
 
         private float value;
 
+        public VEProperty(String name, float value)
+        {
+            this.name = name;
+            this.value = value;
+        }
+
         public String Name
         {
             get { return name; }
