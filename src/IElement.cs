@@ -220,8 +220,8 @@ namespace GarnoTia.IElement
         {
             radius1 = rect1.Width / 2;
             radius2 = rect2.Width / 2;
-            midPoint.X = (float)(rect1.X + radius1);
-            midPoint.Y = (float)(rect1.Y + radius1);
+            midPoint.X = rect1.X + radius1;
+            midPoint.Y = rect1.Y + radius1;
         }
 
         public PointF MidPoint
@@ -278,8 +278,8 @@ namespace GarnoTia.IElement
         {
             radius1 = rect1.Width / 2;
             radius2 = rect2.Width / 2;
-            midPoint.X = (float)(rect1.X + radius1);
-            midPoint.Y = (float)(rect1.Y + radius1);
+            midPoint.X = rect1.X + radius1;
+            midPoint.Y = rect1.Y + radius1;
         }
 
         public PointF MidPoint
@@ -736,8 +736,8 @@ namespace GarnoTia.IElement
 
         public void Refactor()
         {
-            midPoint.X = (float)(pts4[0].X + pts4[1].X + pts4[2].X + pts4[3].X) / 4;
-            midPoint.Y = (float)(pts4[0].Y + pts4[1].Y + pts4[2].Y + pts4[3].Y) / 4;
+            midPoint.X = (pts4[0].X + pts4[1].X + pts4[2].X + pts4[3].X) / 4;
+            midPoint.Y = (pts4[0].Y + pts4[1].Y + pts4[2].Y + pts4[3].Y) / 4;
 
             axial1 = (float)Math.Sqrt((pts4[1].X - pts4[2].X) * (pts4[1].X - pts4[2].X) + (pts4[1].Y - pts4[2].Y) * (pts4[1].Y - pts4[2].Y)) / 2;
             axial2 = (float)Math.Sqrt((pts4[0].X - pts4[1].X) * (pts4[0].X - pts4[1].X) + (pts4[0].Y - pts4[1].Y) * (pts4[0].Y - pts4[1].Y)) / 2;
@@ -1256,8 +1256,8 @@ namespace GarnoTia.IElement
 
         public void Refactor()
         {
-            midPoint.X = (float)(pts4[0].X + pts4[1].X + pts4[2].X + pts4[3].X) / 4;
-            midPoint.Y = (float)(pts4[0].Y + pts4[1].Y + pts4[2].Y + pts4[3].Y) / 4;
+            midPoint.X = (pts4[0].X + pts4[1].X + pts4[2].X + pts4[3].X) / 4;
+            midPoint.Y = (pts4[0].Y + pts4[1].Y + pts4[2].Y + pts4[3].Y) / 4;
 
             axial1 = (float)Math.Sqrt((pts4[1].X - pts4[2].X) * (pts4[1].X - pts4[2].X) + (pts4[1].Y - pts4[2].Y) * (pts4[1].Y - pts4[2].Y)) / 2;
             axial2 = (float)Math.Sqrt((pts4[0].X - pts4[1].X) * (pts4[0].X - pts4[1].X) + (pts4[0].Y - pts4[1].Y) * (pts4[0].Y - pts4[1].Y)) / 2;
@@ -1322,8 +1322,8 @@ namespace GarnoTia.IElement
 
         public void Refactor()
         {
-            midPoint.X = (float)(pt1.X + Pt2.X) / 2;
-            midPoint.Y = (float)(pt1.Y + pt2.Y) / 2;
+            midPoint.X = (pt1.X + Pt2.X) / 2;
+            midPoint.Y = (pt1.Y + pt2.Y) / 2;
 
             axial = (float)Math.Sqrt((pt1.X - pt2.X) * (pt1.X - pt2.X) + (pt1.Y - pt2.Y) * (pt1.Y - pt2.Y)) / 2;
 
