@@ -1322,7 +1322,7 @@ namespace GarnoTia.IElement
 
         public void Refactor()
         {
-            midPoint.X = (pt1.X + Pt2.X) / 2;
+            midPoint.X = (pt1.X + pt2.X) / 2;
             midPoint.Y = (pt1.Y + pt2.Y) / 2;
 
             axial = (float)Math.Sqrt((pt1.X - pt2.X) * (pt1.X - pt2.X) + (pt1.Y - pt2.Y) * (pt1.Y - pt2.Y)) / 2;
